@@ -1,0 +1,11 @@
+using System;
+
+[Serializable]
+public enum ClipPlaneInterpolation
+{
+    /// <summary>
+    /// MinMax is 0 and the default.
+    /// </summary>
+    MinMax,
+    Lerp
+}

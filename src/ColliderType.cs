@@ -1,0 +1,11 @@
+using System;
+
+[Serializable]
+public enum ColliderType
+{
+    /// <summary>
+    /// Sphere is 0 and the default collider.
+    /// </summary>
+    Sphere,
+    Box
+}

@@ -1,0 +1,11 @@
+using System;
+
+[Serializable]
+public enum DrawToolDrawingEventType
+{
+    /// <summary>
+    /// strokeCreated is 0.
+    /// </summary>
+    strokeCreated,
+    allDeleted
+}

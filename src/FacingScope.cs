@@ -1,0 +1,11 @@
+using System;
+
+[Serializable]
+public enum FacingScope
+{
+    /// <summary>
+    /// Global is 0 and the default scope.
+    /// </summary>
+    Global,
+    ChildrenOnly
+}

@@ -1,0 +1,11 @@
+using System;
+
+[Serializable]
+public enum FlyingInterpolation
+{
+    /// <summary>
+    /// Linear is 0 and the default.
+    /// </summary>
+    Linear,
+    Spherical
+}

@@ -1,0 +1,10 @@
+using System;
+
+[Serializable]
+public enum GuiTextureEvent
+{
+    /// <summary>
+    /// Single member with value 0.
+    /// </summary>
+    OnMouseUpAsButton
+}

@@ -1,0 +1,11 @@
+using System;
+
+[Serializable]
+public enum LoaderObjectType
+{
+    /// <summary>
+    /// Default is 0.
+    /// </summary>
+    Default,
+    Flat
+}

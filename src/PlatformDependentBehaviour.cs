@@ -1,0 +1,127 @@
+using System;
+
+/// <summary>
+/// Enables, disables or destroys listed objects and behaviours when running on one of the chosen
+/// platforms, optionally gated by quality level.
+/// </summary>
+[Serializable]
+public  class PlatformDependentBehaviour : UnityEngine.MonoBehaviour
+{
+ public  UnityEngine.RuntimePlatform[] platforms;
+ public  UnityEngine.GameObject[] affectedGameObjects;
+ public  UnityEngine.Behaviour[] affectedBehaviours;
+ public  PlatformDependentBehaviourEffect effect = PlatformDependentBehaviourEffect.disable;
+ public  PlatformDependentBehaviourQuality[] qualityFilter;
+ public  bool isThisGameObjectAffected = true;
+
+	public PlatformDependentBehaviour()
+	{
+		this.platforms = new UnityEngine.RuntimePlatform[0];
+		// Arrays start with one empty slot so an entry shows in the inspector; null entries are
+		// skipped when applied.
+		this.affectedGameObjects = new UnityEngine.GameObject[1];
+		this.affectedBehaviours = new UnityEngine.Behaviour[1];
+	}
+
+	public virtual void  Awake()
+	{
+		this.DoBehaving();
+	}
+	
+	public virtual void  Update()
+	{
+		// Runs every frame so a quality level change at runtime is picked up.
+		this.DoBehaving();
+	}
+	
+	public virtual void  DoBehaving()
+	{
+		// qualityFilter is indexed in parallel with platforms, so it needs at least as many
+		// entries as platforms.
+		int i = 0; while (i < this.platforms.Length) {
+			if(UnityEngine.Application.platform == this.platforms[i])
+			{
+				{
+					UnityEngine.Behaviour[] enumerator1 = this.affectedBehaviours;
+					int len2 = enumerator1.Length;
+					int i1 = 0;
+					do
+					{
+						if  (!((i1 < len2))) 	{break;}
+						UnityEngine.Behaviour behaviour = enumerator1[i1];
+						if(behaviour)
+						{
+							PlatformDependentBehaviourEffect effct = this.effect;
+							if(effct == PlatformDependentBehaviourEffect.enable)
+								behaviour.enabled = this.IsQualityMatch(this.qualityFilter[i]);
+							else if(effct == PlatformDependentBehaviourEffect.disable)
+								behaviour.enabled = !(this.IsQualityMatch(this.qualityFilter[i]));
+							else if(effct == PlatformDependentBehaviourEffect.destroy)
+								UnityEngine.Object.DestroyImmediate(behaviour);
+						}
+						i1++;
+					}while(true);				}
+				
+				UnityEngine.GameObject[] gameObjects = this.affectedGameObjects;
+				// The list is extended with this object into a new array, so the serialized
+				// affectedGameObjects is left unchanged.
+				if(this.isThisGameObjectAffected)
+					gameObjects = ( UnityEngine.GameObject[] )Boo.Lang.Runtime.RuntimeServices.AddArrays(typeof(UnityEngine.GameObject),gameObjects, new UnityEngine.GameObject[] {this.gameObject});
+						
+				// With destroy on this object, the component itself goes too, so the effect
+				// applies once.
+				int j = 0; UnityEngine.GameObject[] gameObjects1 = gameObjects; int len3 = gameObjects1.Length; while (j < len3){UnityEngine.GameObject go= gameObjects1[j];
+					if(go)
+					{
+						PlatformDependentBehaviourEffect affect = this.effect;
+						if(affect == PlatformDependentBehaviourEffect.enable)
+							go.SetActive(this.IsQualityMatch(this.qualityFilter[i]));
+						else if(affect == PlatformDependentBehaviourEffect.disable)
+							go.SetActive(!(this.IsQualityMatch(this.qualityFilter[i])));
+						else if(affect == PlatformDependentBehaviourEffect.destroy)
+							UnityEngine.Object.DestroyImmediate(go);
+					}
+					j++;
+				}
+			}
+			i++;
+		}
+	}
+		
+	/// <summary>
+	/// Levels 1, 3 and 5 are treated as low, medium and high; any other level matches only filters
+	/// outside these five values.
+	/// </summary>
+	public  virtual bool IsQualityMatch( PlatformDependentBehaviourQuality q )
+	{
+		bool match = true;
+		{
+			PlatformDependentBehaviourQuality qu = q;
+				if (qu == PlatformDependentBehaviourQuality.mediumAndHigh)
+				{
+					bool isMediumOrHigh = UnityEngine.QualitySettings.GetQualityLevel() == 5;
+					if ( ! isMediumOrHigh )
+					{
+						isMediumOrHigh = UnityEngine.QualitySettings.GetQualityLevel() == 3;
+					}
+					match = isMediumOrHigh;
+				}
+				else if (qu == PlatformDependentBehaviourQuality.mediumAndLow)
+				{
+					bool isMediumOrLow = UnityEngine.QualitySettings.GetQualityLevel() == 1;
+					if ( ! isMediumOrLow )
+					{
+						isMediumOrLow = UnityEngine.QualitySettings.GetQualityLevel() == 3;
+					}
+					match = isMediumOrLow;
+				}
+				else if (qu == PlatformDependentBehaviourQuality.medium)
+					match = UnityEngine.QualitySettings.GetQualityLevel() == 3;
+				else if (qu == PlatformDependentBehaviourQuality.high)
+					match = UnityEngine.QualitySettings.GetQualityLevel() == 5;
+				else if (qu == PlatformDependentBehaviourQuality.low)
+					match = UnityEngine.QualitySettings.GetQualityLevel() == 1;
+		}
+		return match;
+	}
+}

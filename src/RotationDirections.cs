@@ -1,0 +1,11 @@
+using System;
+
+[Serializable]
+public enum RotationDirections
+{
+    /// <summary>
+    /// Same values as RotationDirection, but a separate type.
+    /// </summary>
+    Clockwise,
+    AntiClockwise
+}

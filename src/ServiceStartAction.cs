@@ -1,0 +1,11 @@
+using System;
+
+[Serializable]
+public enum ServiceStartAction
+{
+    /// <summary>
+    /// Start is 0 and the default.
+    /// </summary>
+    Start,
+    Wait
+}

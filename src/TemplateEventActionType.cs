@@ -1,0 +1,11 @@
+using System;
+
+[Serializable]
+public enum TemplateEventActionType
+{
+    /// <summary>
+    /// None is 0 and the default.
+    /// </summary>
+    None,
+    Button
+}

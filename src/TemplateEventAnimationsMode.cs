@@ -1,0 +1,12 @@
+using System;
+
+[Serializable]
+public enum TemplateEventAnimationsMode
+{
+    /// <summary>
+    /// Play is 0 and the default.
+    /// </summary>
+    Play,
+    Stop,
+    Reset
+}

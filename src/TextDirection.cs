@@ -1,0 +1,11 @@
+using System;
+
+[Serializable]
+public enum TextDirection
+{
+    /// <summary>
+    /// LeftToRight is 0 and the default.
+    /// </summary>
+    LeftToRight,
+    RightToLeft
+}

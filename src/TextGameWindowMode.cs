@@ -1,0 +1,11 @@
+using System;
+
+[Serializable]
+public enum TextGameWindowMode
+{
+    /// <summary>
+    /// Compact is 0 and the default.
+    /// </summary>
+    Compact,
+    Full
+}

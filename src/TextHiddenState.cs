@@ -1,0 +1,11 @@
+using System;
+
+[Serializable]
+public enum TextHiddenState
+{
+    /// <summary>
+    /// Visible is 0 and the default.
+    /// </summary>
+    Visible,
+    Hidden
+}

@@ -1,0 +1,14 @@
+using System;
+
+[Serializable]
+public enum TransitionState
+{
+    /// <summary>
+    /// None is 0 and the default state.
+    /// </summary>
+    None,
+    OnStart,
+    OnFadedIn,
+    OnFadedOut,
+    OnCameraArrival
+}

@@ -1,0 +1,11 @@
+using System;
+
+[Serializable]
+public enum VirtualCameraMenuPanelPositioningMode
+{
+    /// <summary>
+    /// Orbit is 0 and the default.
+    /// </summary>
+    Orbit,
+    FreeView
+}
