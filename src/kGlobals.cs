@@ -1,0 +1,11 @@
+using System;
+
+/// <summary>
+/// App-wide display state.
+/// </summary>
+[Serializable]
+public  class kGlobals
+{
+ public  static  bool textsVisible = true;
+ public  static  bool windowsVisible = true;
+}
