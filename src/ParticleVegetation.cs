@@ -15,6 +15,7 @@ public  class ParticleVegetation : UnityEngine.MonoBehaviour
 	{
 		UnityEngine.ParticleEmitter emitter = this.GetComponent("MeshParticleEmitter") as UnityEngine.ParticleEmitter;
 		UnityEngine.ParticleRenderer renderer = ( UnityEngine.ParticleRenderer  )this.GetComponent( typeof( UnityEngine.ParticleRenderer ) ) ;
+		this.UpdateMesh();
 		this.RandomizeUV();
 	}
 	
