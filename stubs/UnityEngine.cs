@@ -106,8 +106,9 @@ namespace UnityEngine
         public T GetComponent<T>() where T : Component => (T)GetComponent(typeof(T));
         public Component GetComponent(string type) => components.FirstOrDefault(c => c.GetType().Name == type);
 
-        public Component[] GetComponentsInChildren(Type type, bool includeInactive = false) =>
-            Subtree().Where(g => includeInactive || g.activeInHierarchy).SelectMany(g => g.components).Where(type.IsInstanceOfType).ToArray();
+        // Of active objects only.
+        public Component[] GetComponentsInChildren(Type type) =>
+            Subtree().Where(g => g.activeInHierarchy).SelectMany(g => g.components).Where(type.IsInstanceOfType).ToArray();
 
         public void SendMessage(string methodName, SendMessageOptions options = SendMessageOptions.RequireReceiver) =>
             Deliver(new List<GameObject> { this }, methodName, options);
@@ -305,8 +306,6 @@ namespace UnityEngine
         public AnimationClip clip;
         float? playTime;
 
-        public bool isPlaying => playTime != null;
-
         // A clip already playing is not rewound.
         public void Play() => playTime ??= 0;
 
@@ -337,7 +336,7 @@ namespace UnityEngine
     // Particles age by deltaTime and die at zero energy.
     public class ParticleEmitter : Component
     {
-        internal List<Particle> list = new List<Particle>();
+        List<Particle> list = new List<Particle>();
         public float maxEnergy = 3f;
 
         public int particleCount => list.Count;
