@@ -17,6 +17,7 @@ public  class PlatformDependentBehaviour : UnityEngine.MonoBehaviour
 	public PlatformDependentBehaviour()
 	{
 		this.platforms = new UnityEngine.RuntimePlatform[0];
+		this.qualityFilter = new PlatformDependentBehaviourQuality[0];
 		// Arrays start with one empty slot so an entry shows in the inspector; null entries are
 		// skipped when applied.
 		this.affectedGameObjects = new UnityEngine.GameObject[1];
@@ -36,11 +37,12 @@ public  class PlatformDependentBehaviour : UnityEngine.MonoBehaviour
 	
 	public virtual void  DoBehaving()
 	{
-		// qualityFilter is indexed in parallel with platforms, so it needs at least as many
-		// entries as platforms.
+		// qualityFilter is indexed in parallel with platforms; a platform without an entry takes
+		// anyQuality.
 		int i = 0; while (i < this.platforms.Length) {
 			if(UnityEngine.Application.platform == this.platforms[i])
 			{
+				PlatformDependentBehaviourQuality quality = i < this.qualityFilter.Length ? this.qualityFilter[i] : PlatformDependentBehaviourQuality.anyQuality;
 				{
 					UnityEngine.Behaviour[] enumerator1 = this.affectedBehaviours;
 					int len2 = enumerator1.Length;
@@ -53,9 +55,9 @@ public  class PlatformDependentBehaviour : UnityEngine.MonoBehaviour
 						{
 							PlatformDependentBehaviourEffect effct = this.effect;
 							if(effct == PlatformDependentBehaviourEffect.enable)
-								behaviour.enabled = this.IsQualityMatch(this.qualityFilter[i]);
+								behaviour.enabled = this.IsQualityMatch(quality);
 							else if(effct == PlatformDependentBehaviourEffect.disable)
-								behaviour.enabled = !(this.IsQualityMatch(this.qualityFilter[i]));
+								behaviour.enabled = !(this.IsQualityMatch(quality));
 							else if(effct == PlatformDependentBehaviourEffect.destroy)
 								UnityEngine.Object.DestroyImmediate(behaviour);
 						}
@@ -75,9 +77,9 @@ public  class PlatformDependentBehaviour : UnityEngine.MonoBehaviour
 					{
 						PlatformDependentBehaviourEffect affect = this.effect;
 						if(affect == PlatformDependentBehaviourEffect.enable)
-							go.SetActive(this.IsQualityMatch(this.qualityFilter[i]));
+							go.SetActive(this.IsQualityMatch(quality));
 						else if(affect == PlatformDependentBehaviourEffect.disable)
-							go.SetActive(!(this.IsQualityMatch(this.qualityFilter[i])));
+							go.SetActive(!(this.IsQualityMatch(quality)));
 						else if(affect == PlatformDependentBehaviourEffect.destroy)
 							UnityEngine.Object.DestroyImmediate(go);
 					}

@@ -46,8 +46,9 @@ public  class PopUpController : UnityEngine.MonoBehaviour
 	
 	public virtual void  FixedUpdate()
 	{
-		// Any missing language text stops all further popups, so none appears with blank labels.
-		if(this.languageSet)
+		// Any missing language text stops all further popups; the answer to one already shown is
+		// still processed.
+		if(this.languageSet || this.waitForAnswer)
 		{
 			if(this.waitForAnswer && this.answer != string.Empty)
 			{

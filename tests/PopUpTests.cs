@@ -75,16 +75,19 @@ public class PopUpTests
     }
 
     [Fact]
-    public void MissingTextIsLoggedAndStopsThePopups()
+    public void MissingTextIsLoggedAndStopsFurtherPopupsButTheShownOneIsAnswered()
     {
         StringWriter output = App.Start();
+        Scene.popUp.testMode = true;
         ((JObject)((JObject)kData.language.service)["standalone_android"]).Remove("rate_us_later");
         App.Wait(5);
         Assert.Contains("Language set fail:standalone_android/rate_us_later", output.ToString());
         Engine.click = "Rate now";
         App.Wait(0.04);
-        Assert.False(PlayerPrefs.HasKey("RateUs"));
-        Assert.DoesNotContain("OpenURL", output.ToString());
+        Assert.Equal("accept", PlayerPrefs.GetString("RateUs"));
+        Assert.Contains("OpenURL", output.ToString());
+        App.Wait(10);
+        Assert.Equal(1, Pops(output));
     }
 
     [Fact]

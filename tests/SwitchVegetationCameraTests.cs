@@ -23,6 +23,13 @@ public class PlatformDependentBehaviourTests
         App.Wait(0.02);
         Assert.True(detail.activeSelf);
         Assert.True(badge.enabled);
+
+        // A platform without a quality filter entry takes anyQuality.
+        QualitySettings.SetQualityLevel(1);
+        Scene.platformSwitch.qualityFilter = new PlatformDependentBehaviourQuality[0];
+        App.Wait(0.02);
+        Assert.True(detail.activeSelf);
+        Assert.True(badge.enabled);
     }
 
     // A switch for Android, with the null first entries its arrays start with.
