@@ -29,7 +29,7 @@ public static class Scene
         popUp.secondsTreshold = 5;
         popUp.libraryURL = "http://library.example/3d";
         popUps.AddComponent<PopupInterface>();
-        popUps.AddComponent<fv>();
+        popUps.AddComponent<PlayStore>();
 
         GameObject help = Make("StartupHelp");
         startupHelp = help.AddComponent<StartupHelp>();

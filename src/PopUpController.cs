@@ -131,8 +131,8 @@ public  class PopUpController : UnityEngine.MonoBehaviour
 	
 	public virtual void  ProcessAnswer( object _answer )
 	{
-		fv playStore = ( fv )UnityEngine.Object.FindObjectOfType(typeof(fv));
-		// Answers are dropped and unsaved when no fv object exists in the scene.
+		PlayStore playStore = ( PlayStore )UnityEngine.Object.FindObjectOfType(typeof(PlayStore));
+		// Answers are dropped and unsaved when no PlayStore object exists in the scene.
 		if(playStore)
 		{
 			if(this.popUpType == "rate")

@@ -66,7 +66,7 @@ public class PopUpTests
     public void StorePagesOpenTheMarketAddressForStringAndArrayIds()
     {
         StringWriter output = App.Start();
-        var store = (fv)Object.FindObjectOfType(typeof(fv));
+        var store = (PlayStore)Object.FindObjectOfType(typeof(PlayStore));
         store.OpenPlay("viewer");
         store.OpenPlay(new object[] { "viewer" });
         store.OpenStorePage("viewer");
@@ -135,7 +135,7 @@ public class PopUpTests
     public void WithoutStoreObjectTheAnswerIsDropped()
     {
         App.Start();
-        Object.DestroyImmediate(Object.FindObjectOfType(typeof(fv)));
+        Object.DestroyImmediate(Object.FindObjectOfType(typeof(PlayStore)));
         App.Wait(5);
         Engine.click = "Later";
         App.Wait(0.04);

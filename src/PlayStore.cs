@@ -4,7 +4,7 @@ using System;
 /// Opens store pages by app id.
 /// </summary>
 [Serializable]
-public  class fv : UnityEngine.MonoBehaviour
+public  class PlayStore : UnityEngine.MonoBehaviour
 {
  /// <summary>
  /// The id given is appended to this prefix, so it holds only the trailing part of the package
