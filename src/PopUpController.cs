@@ -34,7 +34,7 @@ public  class PopUpController : UnityEngine.MonoBehaviour
 	
 	public virtual void  Start()
 	{
-		this.popInterface = ( ( ( PopupInterface  )this.GetComponent<PopupInterface>() ) );
+		this.popInterface = this.GetComponent<PopupInterface>();
 		
 		// testMode ignores the saved progress so popups can be shown again.
 		if(UnityEngine.PlayerPrefs.HasKey("index") && !this.testMode)
@@ -201,7 +201,7 @@ public  class PopUpController : UnityEngine.MonoBehaviour
 		}
 		else
 		{
-			UnityEngine.Debug.Log((("Language set fail:" + textId)));
+			UnityEngine.Debug.Log("Language set fail:" + textId);
 			languageSet = false;
 			return output;
 		}

@@ -33,7 +33,7 @@ public  class StartupHelp : UnityEngine.MonoBehaviour
 			// draws it.
 			for(int i = 0; i <= 31; i++)
 			{
-				if((camMask >> (i & 31)) % 2 != 0)
+				if((camMask >> i) % 2 != 0)
 				{
 					this.gameObject.layer = i;
 					break;
@@ -42,7 +42,7 @@ public  class StartupHelp : UnityEngine.MonoBehaviour
 			UnityEngine.Component[] comps = this.gameObject.GetComponentsInChildren(typeof(UnityEngine.Transform));
 				// Index 0 is this object's own Transform, already set above.
 				for(int i = 1; i < comps.Length; i++)
-					( ( UnityEngine.Component  )comps[i] ) .gameObject.layer = this.gameObject.layer;
+					comps[i].gameObject.layer = this.gameObject.layer;
 			
 		}
 		
@@ -53,11 +53,11 @@ public  class StartupHelp : UnityEngine.MonoBehaviour
 				k.events.AddToReceivers(this.gameObject, MessageSendingMethod.Broadcast, false);
 		}
 
-			this.centerHelpScript = ( ( UnityEngine.GameObject  )this.centerHelp ) .GetComponent<StartupHelpGuiTexturePositioner>() ;
-			this.centerHelpVerticalScript = ( ( UnityEngine.GameObject  )this.centerHelpVertical ) .GetComponent<StartupHelpGuiTexturePositioner>() ;
-			this.changeViewScript = ( ( UnityEngine.GameObject  )this.changeView ) .GetComponent<StartupHelpGuiTexturePositioner>() ;
-			this.quickMenuScript = ( ( UnityEngine.GameObject  )this.quickMenu ) .GetComponent<StartupHelpGuiTexturePositioner>() ;
-			this.quitScript = ( ( UnityEngine.GameObject  )this.quit ) .GetComponent<StartupHelpGuiTexturePositioner>() ;
+			this.centerHelpScript = this.centerHelp.GetComponent<StartupHelpGuiTexturePositioner>() ;
+			this.centerHelpVerticalScript = this.centerHelpVertical.GetComponent<StartupHelpGuiTexturePositioner>() ;
+			this.changeViewScript = this.changeView.GetComponent<StartupHelpGuiTexturePositioner>() ;
+			this.quickMenuScript = this.quickMenu.GetComponent<StartupHelpGuiTexturePositioner>() ;
+			this.quitScript = this.quit.GetComponent<StartupHelpGuiTexturePositioner>() ;
 
 	}
 	
@@ -108,47 +108,47 @@ public  class StartupHelp : UnityEngine.MonoBehaviour
 			// Screen rects are measured from the top, guiTexture positions from the bottom, hence
 			// the flip; on a 1000 px screen with a bottom of 900 this gives (1000-900+5)/1000 =
 			// 0.105.
-			float top = (float)(( UnityEngine.Screen.height - kScreen.rect.bottom + 5 ) * 1 ) / (float)( UnityEngine.Screen.height );
+			float top = ( UnityEngine.Screen.height - kScreen.rect.bottom + 5 ) / UnityEngine.Screen.height;
 			changeViewScript.positionN.y = top;
 			changeViewScript.UpdateGuiTexture();
 			
-			quickMenuScript.positionN.x = (float)(( k.menuButtonBar.GetRightTextureRect().x ) * 1 ) / (float)( UnityEngine.Screen.width);
-			quickMenuScript.positionN.y = (float)( ( UnityEngine.Screen.height - k.menuButtonBar.GetRightTextureRect().y )* 1 ) / (float)( UnityEngine.Screen.height );
+			quickMenuScript.positionN.x = k.menuButtonBar.GetRightTextureRect().x / UnityEngine.Screen.width;
+			quickMenuScript.positionN.y = ( UnityEngine.Screen.height - k.menuButtonBar.GetRightTextureRect().y ) / UnityEngine.Screen.height;
 			quickMenuScript.UpdateGuiTexture();
-			( ( UnityEngine.GameObject  )this.changeView ) .guiTexture.enabled = true;
-			( ( UnityEngine.GameObject  )this.quickMenu ) .guiTexture.enabled = true;
+			this.changeView.guiTexture.enabled = true;
+			this.quickMenu.guiTexture.enabled = true;
 	
 			// The toolbar height is divided by screen width, placing the label one toolbar
 			// thickness in from the left.
-			quitScript.positionN.x = ( ( k.toolBar.GetRect().height * 1 ) / (float)(UnityEngine.Screen.width * 1 ));
-			quitScript.positionN.y = 1 - (float)kScreen.rect.top * 1 / (float)UnityEngine.Screen.height;
+			quitScript.positionN.x = k.toolBar.GetRect().height / UnityEngine.Screen.width;
+			quitScript.positionN.y = 1 - kScreen.rect.top / UnityEngine.Screen.height;
 			// Lowers the label by its own height so its top aligns with the screen rect's top.
-			quitScript.positionN.y -= quitScript.guiTexture.pixelInset.height * 1 / (float)UnityEngine.Screen.height;
+			quitScript.positionN.y -= quitScript.guiTexture.pixelInset.height / UnityEngine.Screen.height;
 			
-			( ( UnityEngine.GameObject  )this.quit ) .guiTexture.enabled = true;
+			this.quit.guiTexture.enabled = true;
 
 			// Only one of the two centre images shows, matching the current orientation.
 			if(UnityEngine.Screen.width >= UnityEngine.Screen.height)
 			{
-				( ( StartupHelpGuiTexturePositioner  )this.centerHelpScript ) .guiTexture.enabled = true;
-				( ( StartupHelpGuiTexturePositioner  )this.centerHelpVerticalScript ) .guiTexture.enabled = false;
+				this.centerHelpScript.guiTexture.enabled = true;
+				this.centerHelpVerticalScript.guiTexture.enabled = false;
 			}
 			else
 			{
-				( ( StartupHelpGuiTexturePositioner  )this.centerHelpScript ) .guiTexture.enabled = false;
-				( ( StartupHelpGuiTexturePositioner  )this.centerHelpVerticalScript ) .guiTexture.enabled = true;	
+				this.centerHelpScript.guiTexture.enabled = false;
+				this.centerHelpVerticalScript.guiTexture.enabled = true;	
 			}
 		
 
 			// Vertical space left between the quit and change-view labels, less a 0.05 margin,
 			// caps the centre image height.
 			float y = kScreen.rect.height - quitScript.guiTexture.pixelInset.height - changeViewScript.guiTexture.pixelInset.height;
-			y *=	 ( 1 ) / (float)(UnityEngine.Screen.height * 1 );
+			y *= 1 / (float)UnityEngine.Screen.height;
 			y -= 0.05f;
 		
 			// Centres the image midway through the free gap below the quit label.
-			centerHelpScript.positionN.y = quitScript.positionN.y - ( kScreen.rect.height - quitScript.guiTexture.pixelInset.height - changeViewScript.guiTexture.pixelInset.height - centerHelpScript.guiTexture.pixelInset.height ) / (float)(UnityEngine.Screen.height * 2 );
-			centerHelpVerticalScript.positionN.y = quitScript.positionN.y - ( kScreen.rect.height - quitScript.guiTexture.pixelInset.height - changeViewScript.guiTexture.pixelInset.height - centerHelpVerticalScript.guiTexture.pixelInset.height ) / (float)(UnityEngine.Screen.height * 2 );
+			centerHelpScript.positionN.y = quitScript.positionN.y - ( kScreen.rect.height - quitScript.guiTexture.pixelInset.height - changeViewScript.guiTexture.pixelInset.height - centerHelpScript.guiTexture.pixelInset.height ) / ( UnityEngine.Screen.height * 2 );
+			centerHelpVerticalScript.positionN.y = quitScript.positionN.y - ( kScreen.rect.height - quitScript.guiTexture.pixelInset.height - changeViewScript.guiTexture.pixelInset.height - centerHelpVerticalScript.guiTexture.pixelInset.height ) / ( UnityEngine.Screen.height * 2 );
 
 			centerHelpScript.maxLandscapeN.y = y;
 			centerHelpVerticalScript.maxPortainN.y = y;
