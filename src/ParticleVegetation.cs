@@ -13,8 +13,6 @@ public  class ParticleVegetation : UnityEngine.MonoBehaviour
 
 	public virtual void  Update()
 	{
-		UnityEngine.ParticleEmitter emitter = this.GetComponent("MeshParticleEmitter") as UnityEngine.ParticleEmitter;
-		UnityEngine.ParticleRenderer renderer = ( UnityEngine.ParticleRenderer  )this.GetComponent( typeof( UnityEngine.ParticleRenderer ) ) ;
 		this.UpdateMesh();
 		this.RandomizeUV();
 	}
@@ -40,11 +38,11 @@ public  class ParticleVegetation : UnityEngine.MonoBehaviour
 			// randomizing then spreads later respawns over time.
 			if(particles[0].energy == particles[1].energy)
 			{
-				int i = 0; UnityEngine.Particle[] particles1 = particles; int len1 = particles1.Length; while (i < len1){
+				for(int i = 0; i < particles.Length; i++)
+				{
 					// The lower bound of 0.001 keeps every particle alive for at least one more
 					// tick instead of dying at once.
-					particles1[i].energy = UnityEngine.Random.Range(0.001f, particles1[i].startEnergy);
-					i++;
+					particles[i].energy = UnityEngine.Random.Range(0.001f, particles[i].startEnergy);
 				}
 				// Particles are a copy, so the edited array has to be written back to take effect.
 				this.gameObject.particleEmitter.particles = particles;

@@ -43,26 +43,18 @@ public  class PlatformDependentBehaviour : UnityEngine.MonoBehaviour
 			if(UnityEngine.Application.platform == this.platforms[i])
 			{
 				PlatformDependentBehaviourQuality quality = i < this.qualityFilter.Length ? this.qualityFilter[i] : PlatformDependentBehaviourQuality.anyQuality;
+				foreach(UnityEngine.Behaviour behaviour in this.affectedBehaviours)
 				{
-					UnityEngine.Behaviour[] enumerator1 = this.affectedBehaviours;
-					int len2 = enumerator1.Length;
-					int i1 = 0;
-					do
+					if(behaviour)
 					{
-						if  (!((i1 < len2))) 	{break;}
-						UnityEngine.Behaviour behaviour = enumerator1[i1];
-						if(behaviour)
-						{
-							PlatformDependentBehaviourEffect effct = this.effect;
-							if(effct == PlatformDependentBehaviourEffect.enable)
-								behaviour.enabled = this.IsQualityMatch(quality);
-							else if(effct == PlatformDependentBehaviourEffect.disable)
-								behaviour.enabled = !(this.IsQualityMatch(quality));
-							else if(effct == PlatformDependentBehaviourEffect.destroy)
-								UnityEngine.Object.DestroyImmediate(behaviour);
-						}
-						i1++;
-					}while(true);				}
+						if(this.effect == PlatformDependentBehaviourEffect.enable)
+							behaviour.enabled = this.IsQualityMatch(quality);
+						else if(this.effect == PlatformDependentBehaviourEffect.disable)
+							behaviour.enabled = !(this.IsQualityMatch(quality));
+						else if(this.effect == PlatformDependentBehaviourEffect.destroy)
+							UnityEngine.Object.DestroyImmediate(behaviour);
+					}
+				}
 				
 				UnityEngine.GameObject[] gameObjects = this.affectedGameObjects;
 				// The list is extended with this object into a new array, so the serialized
@@ -72,18 +64,17 @@ public  class PlatformDependentBehaviour : UnityEngine.MonoBehaviour
 						
 				// With destroy on this object, the component itself goes too, so the effect
 				// applies once.
-				int j = 0; UnityEngine.GameObject[] gameObjects1 = gameObjects; int len3 = gameObjects1.Length; while (j < len3){UnityEngine.GameObject go= gameObjects1[j];
+				foreach(UnityEngine.GameObject go in gameObjects)
+				{
 					if(go)
 					{
-						PlatformDependentBehaviourEffect affect = this.effect;
-						if(affect == PlatformDependentBehaviourEffect.enable)
+						if(this.effect == PlatformDependentBehaviourEffect.enable)
 							go.SetActive(this.IsQualityMatch(quality));
-						else if(affect == PlatformDependentBehaviourEffect.disable)
+						else if(this.effect == PlatformDependentBehaviourEffect.disable)
 							go.SetActive(!(this.IsQualityMatch(quality)));
-						else if(affect == PlatformDependentBehaviourEffect.destroy)
+						else if(this.effect == PlatformDependentBehaviourEffect.destroy)
 							UnityEngine.Object.DestroyImmediate(go);
 					}
-					j++;
 				}
 			}
 			i++;
@@ -97,33 +88,30 @@ public  class PlatformDependentBehaviour : UnityEngine.MonoBehaviour
 	public  virtual bool IsQualityMatch( PlatformDependentBehaviourQuality q )
 	{
 		bool match = true;
+		if (q == PlatformDependentBehaviourQuality.mediumAndHigh)
 		{
-			PlatformDependentBehaviourQuality qu = q;
-				if (qu == PlatformDependentBehaviourQuality.mediumAndHigh)
-				{
-					bool isMediumOrHigh = UnityEngine.QualitySettings.GetQualityLevel() == 5;
-					if ( ! isMediumOrHigh )
-					{
-						isMediumOrHigh = UnityEngine.QualitySettings.GetQualityLevel() == 3;
-					}
-					match = isMediumOrHigh;
-				}
-				else if (qu == PlatformDependentBehaviourQuality.mediumAndLow)
-				{
-					bool isMediumOrLow = UnityEngine.QualitySettings.GetQualityLevel() == 1;
-					if ( ! isMediumOrLow )
-					{
-						isMediumOrLow = UnityEngine.QualitySettings.GetQualityLevel() == 3;
-					}
-					match = isMediumOrLow;
-				}
-				else if (qu == PlatformDependentBehaviourQuality.medium)
-					match = UnityEngine.QualitySettings.GetQualityLevel() == 3;
-				else if (qu == PlatformDependentBehaviourQuality.high)
-					match = UnityEngine.QualitySettings.GetQualityLevel() == 5;
-				else if (qu == PlatformDependentBehaviourQuality.low)
-					match = UnityEngine.QualitySettings.GetQualityLevel() == 1;
+			bool isMediumOrHigh = UnityEngine.QualitySettings.GetQualityLevel() == 5;
+			if ( ! isMediumOrHigh )
+			{
+				isMediumOrHigh = UnityEngine.QualitySettings.GetQualityLevel() == 3;
+			}
+			match = isMediumOrHigh;
 		}
+		else if (q == PlatformDependentBehaviourQuality.mediumAndLow)
+		{
+			bool isMediumOrLow = UnityEngine.QualitySettings.GetQualityLevel() == 1;
+			if ( ! isMediumOrLow )
+			{
+				isMediumOrLow = UnityEngine.QualitySettings.GetQualityLevel() == 3;
+			}
+			match = isMediumOrLow;
+		}
+		else if (q == PlatformDependentBehaviourQuality.medium)
+			match = UnityEngine.QualitySettings.GetQualityLevel() == 3;
+		else if (q == PlatformDependentBehaviourQuality.high)
+			match = UnityEngine.QualitySettings.GetQualityLevel() == 5;
+		else if (q == PlatformDependentBehaviourQuality.low)
+			match = UnityEngine.QualitySettings.GetQualityLevel() == 1;
 		return match;
 	}
 }

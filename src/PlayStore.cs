@@ -37,15 +37,15 @@ public  class PlayStore : UnityEngine.MonoBehaviour
 	public  virtual void  OpenStorePage( object[] @params )
 	{
 		// The iOS url is built but only the Android url is opened.
-		string url = ( ( ( this.IOS_PREFIX + @params[0] ) ) + this.IOS_POSTFIX );
-		string androidUrl = ( this.ANDROID_PREFIX + @params[0] );
+		string url = this.IOS_PREFIX + @params[0] + this.IOS_POSTFIX;
+		string androidUrl = this.ANDROID_PREFIX + @params[0];
 		UnityEngine.Application.OpenURL(androidUrl);
 	}
 	
 	public  virtual void  OpenStorePage( string id )
 	{
-		string url = ( ( ( this.IOS_PREFIX + id ) ) + this.IOS_POSTFIX );
-		string androidUrl = ( this.ANDROID_PREFIX + id );
+		string url = this.IOS_PREFIX + id + this.IOS_POSTFIX;
+		string androidUrl = this.ANDROID_PREFIX + id;
 		UnityEngine.Application.OpenURL(androidUrl);
 	}
 }

@@ -67,16 +67,12 @@ public class QuitScreenCleaner : MonoBehaviour
         // neither hidden nor destroyed.
         Transform[] objs = (Transform[])FindObjectsOfType(typeof(Transform));
         items = new GameObject[]{};
-        {
-            Transform[] allTransforms = objs;
-            for (int index = 0, count = allTransforms.Length; index < count; ++index) {
-                Transform current = allTransforms[index];
-                // Only roots are collected, because deactivating a root hides its whole hierarchy.
-                // This object is included if it is itself a root.
-                if (!current.parent) {
-                    items = (GameObject[])RuntimeServices.AddArrays(typeof(GameObject), items, new GameObject[]{current.gameObject});
-                    current.gameObject.SetActive(false);
-                }
+        foreach (Transform current in objs) {
+            // Only roots are collected, because deactivating a root hides its whole hierarchy.
+            // This object is included if it is itself a root.
+            if (!current.parent) {
+                items = (GameObject[])RuntimeServices.AddArrays(typeof(GameObject), items, new GameObject[]{current.gameObject});
+                current.gameObject.SetActive(false);
             }
         }
         // This object is switched back on because the loop above turned it off if it is a root.
@@ -92,13 +88,10 @@ public class QuitScreenCleaner : MonoBehaviour
                 UnityRuntimeServices.Update(children, transformItem);
             }
         }
-        {
-            GameObject[] hidden = items;
-            for (int item = 0, count = hidden.Length; item < count; ++item) {
-                // Every collected root except this one is destroyed, so this object survives to
-                // run the countdown.
-                if (hidden[item].gameObject != gameObject) UnityEngine.Object.Destroy(hidden[item], 0.1f);
-            }
+        foreach (GameObject item in items) {
+            // Every collected root except this one is destroyed, so this object survives to
+            // run the countdown.
+            if (item != gameObject) UnityEngine.Object.Destroy(item, 0.1f);
         }
         countdown = true;
     }
@@ -120,16 +113,15 @@ public class QuitScreenCleaner : MonoBehaviour
     /// </summary>
     public virtual void DoQuitScreenAction(string action)
     {
-        string choice = action;
-        if (choice == "rate_app") {
+        if (action == "rate_app") {
             Application.OpenURL(ANDROID_PREFIX + bundleIdentifier);
             Debug.Log(RuntimeServices.op_Addition(RuntimeServices.op_Addition(IOS_PREFIX, iosIdentifier), IOS_POSTFIX));
         }
-        else if (choice == "see_more") {
+        else if (action == "see_more") {
             Application.OpenURL(ANDROID_PREFIX + moreAppAndroid);
             Debug.Log(RuntimeServices.op_Addition(RuntimeServices.op_Addition(IOS_PREFIX, moreAppIos), IOS_POSTFIX));
         }
-        else if (choice == "visit_us") Application.OpenURL(library);
+        else if (action == "visit_us") Application.OpenURL(library);
         Debug.Log("I guess i die");
         Application.Quit();
     }

@@ -62,7 +62,6 @@ namespace UnityEngine
             Engine.objects.Add(this);
         }
 
-        public GameObject gameObject => this;
         public bool activeInHierarchy => activeSelf && (transform.parent is null || transform.parent.gameObject.activeInHierarchy);
         public GUITexture guiTexture => GetComponent<GUITexture>();
         public ParticleEmitter particleEmitter => GetComponent<ParticleEmitter>();
