@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 
 /// <summary>
 /// Enables, disables or destroys listed objects and behaviours when running on one of the chosen
@@ -60,7 +61,7 @@ public  class PlatformDependentBehaviour : UnityEngine.MonoBehaviour
 				// The list is extended with this object into a new array, so the serialized
 				// affectedGameObjects is left unchanged.
 				if(this.isThisGameObjectAffected)
-					gameObjects = ( UnityEngine.GameObject[] )Boo.Lang.Runtime.RuntimeServices.AddArrays(typeof(UnityEngine.GameObject),gameObjects, new UnityEngine.GameObject[] {this.gameObject});
+					gameObjects = gameObjects.Append(this.gameObject).ToArray();
 						
 				// With destroy on this object, the component itself goes too, so the effect
 				// applies once.

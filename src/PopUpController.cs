@@ -137,42 +137,42 @@ public  class PopUpController : UnityEngine.MonoBehaviour
 		{
 			if(this.popUpType == "rate")
 			{
-				if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(_answer, "accept"))
+				if(Equals(_answer, "accept"))
 				{
 					UnityEngine.PlayerPrefs.SetString("RateUs","accept");
 					playStore.OpenPlay(this.bundleIdentifier);
 				}
-				else if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(_answer, "neutral"))
+				else if(Equals(_answer, "neutral"))
 				{
 					// The rate popup reports "neutral" for later; it is stored as "later" to allow
 					// asking again.
 					UnityEngine.PlayerPrefs.SetString("RateUs","later");
 				}
-				else if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(_answer, "cancel"))
+				else if(Equals(_answer, "cancel"))
 				{
 					UnityEngine.PlayerPrefs.SetString("RateUs","cancel");
 				}
 			}
 			else if(this.popUpType == "library")
 			{
-				if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(_answer, "accept"))
+				if(Equals(_answer, "accept"))
 				{
 					UnityEngine.PlayerPrefs.SetString("ShowGalvoDexMediaLibrary","accept");
 					UnityEngine.Application.OpenURL(this.libraryURL);
 				}
-				else if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(_answer, "cancel"))
+				else if(Equals(_answer, "cancel"))
 				{
 					UnityEngine.PlayerPrefs.SetString("ShowGalvoDexMediaLibrary","cancel");
 				}
 			}
 			else if(this.popUpType == "app")
 			{
-				if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(_answer, "accept"))
+				if(Equals(_answer, "accept"))
 				{
 					UnityEngine.PlayerPrefs.SetString("ShowGalvoDexApp","accept");
 					playStore.OpenPlay(this.ELNONO3DANDROID);
 				}
-				else if(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(_answer, "cancel"))
+				else if(Equals(_answer, "cancel"))
 				{
 					UnityEngine.PlayerPrefs.SetString("ShowGalvoDexApp","cancel");
 				}

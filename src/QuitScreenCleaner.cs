@@ -1,7 +1,6 @@
 using System;
-using Boo.Lang.Runtime;
+using System.Linq;
 using UnityEngine;
-using UnityScript.Lang;
 
 /// <summary>
 /// Exit screen: hides the other root objects, shows this object's children, then quits once the
@@ -71,22 +70,17 @@ public class QuitScreenCleaner : MonoBehaviour
             // Only roots are collected, because deactivating a root hides its whole hierarchy.
             // This object is included if it is itself a root.
             if (!current.parent) {
-                items = (GameObject[])RuntimeServices.AddArrays(typeof(GameObject), items, new GameObject[]{current.gameObject});
+                items = items.Append(current.gameObject).ToArray();
                 current.gameObject.SetActive(false);
             }
         }
         // This object is switched back on because the loop above turned it off if it is a root.
         gameObject.SetActive(true);
         camera.enabled = true;
-        {
-            var children = UnityRuntimeServices.GetEnumerator(transform);
-            while (children.MoveNext()) {
-                Transform transformItem = (Transform)children.Current;
-                // Only direct children are activated. Deeper descendants keep their own active
-                // flag.
-                transformItem.gameObject.SetActive(true);
-                UnityRuntimeServices.Update(children, transformItem);
-            }
+        foreach (Transform transformItem in transform) {
+            // Only direct children are activated. Deeper descendants keep their own active
+            // flag.
+            transformItem.gameObject.SetActive(true);
         }
         foreach (GameObject item in items) {
             // Every collected root except this one is destroyed, so this object survives to
@@ -115,11 +109,11 @@ public class QuitScreenCleaner : MonoBehaviour
     {
         if (action == "rate_app") {
             Application.OpenURL(ANDROID_PREFIX + bundleIdentifier);
-            Debug.Log(RuntimeServices.op_Addition(RuntimeServices.op_Addition(IOS_PREFIX, iosIdentifier), IOS_POSTFIX));
+            Debug.Log(IOS_PREFIX + iosIdentifier + IOS_POSTFIX);
         }
         else if (action == "see_more") {
             Application.OpenURL(ANDROID_PREFIX + moreAppAndroid);
-            Debug.Log(RuntimeServices.op_Addition(RuntimeServices.op_Addition(IOS_PREFIX, moreAppIos), IOS_POSTFIX));
+            Debug.Log(IOS_PREFIX + moreAppIos + IOS_POSTFIX);
         }
         else if (action == "visit_us") Application.OpenURL(library);
         Debug.Log("I guess i die");
