@@ -40,7 +40,8 @@ public  class PlatformDependentBehaviour : UnityEngine.MonoBehaviour
 	{
 		// qualityFilter is indexed in parallel with platforms; a platform without an entry takes
 		// anyQuality.
-		int i = 0; while (i < this.platforms.Length) {
+		for(int i = 0; i < this.platforms.Length; i++)
+		{
 			if(UnityEngine.Application.platform == this.platforms[i])
 			{
 				PlatformDependentBehaviourQuality quality = i < this.qualityFilter.Length ? this.qualityFilter[i] : PlatformDependentBehaviourQuality.anyQuality;
@@ -78,7 +79,6 @@ public  class PlatformDependentBehaviour : UnityEngine.MonoBehaviour
 					}
 				}
 			}
-			i++;
 		}
 	}
 		
